@@ -14,7 +14,7 @@ test: hello.exe hello-server.exe
 
 run: hello.exe hello-server.exe
 	rm -f hello.ior
-	mono hello-server.exe hello.ior &
+	mono hello-server.exe hello.ior >/dev/null &
 	while [ ! -s hello.ior ]; do sleep 0.2; done
 	mono hello.exe hello.ior
 
