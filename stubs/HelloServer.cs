@@ -6,6 +6,7 @@ namespace HelloApp {
   using System.Runtime.Remoting;
   using System.Runtime.Remoting.Channels;
   using System.Runtime.Remoting.Channels.Tcp;
+  using System.Threading;
 
   class HelloServer : MarshalByRefObject, Hello {
     public string sayHello(string name) {
@@ -24,7 +25,7 @@ namespace HelloApp {
       ChannelServices.RegisterChannel(channel);
       RemotingServices.Marshal(new HelloServer(), "Hello");
       System.IO.File.WriteAllText(args[0], channel.GetUrlsForUri("Hello")[0]);
-      System.Threading.Thread.Sleep(-1);
+      Thread.Sleep(Timeout.Infinite);
     }
   }
 }
